@@ -66,6 +66,8 @@ namespace ForgettingCurve
       string comm = "SELECT * FROM `question` WHERE `categoryid` =" + this.SelectedCategoryID;
       ResultTable rt = this.MF.QDAO.QueryReturn(comm);
 
+      // 一覧を埋める間はセル変更イベントを抜ける(Monoでは Rows.Add でも発生しDBがロックされる)
+      this.dataGridViewQuestionList.CellValueChanged -= new DataGridViewCellEventHandler(this.dataGridViewQuestionList_CellValueChanged);
       this.dataGridViewQuestionList.Rows.Clear();
       for (int i = 0; rt.Fetch(); i++)
       {
@@ -84,6 +86,7 @@ namespace ForgettingCurve
           this.dataGridViewQuestionList.FirstDisplayedScrollingRowIndex = this.dataGridViewQuestionList.Rows.Count - 1;
         }
       }
+      this.dataGridViewQuestionList.CellValueChanged += new DataGridViewCellEventHandler(this.dataGridViewQuestionList_CellValueChanged);
       this.MF.QDAO.Close();
     }
 

@@ -5,6 +5,18 @@ namespace ForgettingCurve
   using System.Linq;
   using System.Windows.Forms;
 
+  static class Program
+  {
+    // アプリケーションのメイン エントリ ポイント
+    [STAThread]
+    static void Main()
+    {
+      Application.EnableVisualStyles();
+      Application.SetCompatibleTextRenderingDefault(false);
+      Application.Run(new MainForm());
+    }
+  }
+
   public class DAO
   {
     private System.Data.SQLite.SQLiteConnection Connect;

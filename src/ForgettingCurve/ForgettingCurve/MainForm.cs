@@ -114,7 +114,14 @@ namespace ForgettingCurve
 
         private void menuReadMe_Click(object sender, EventArgs e)
         {
-            System.Diagnostics.Process.Start("readme.txt");
+            try
+            {
+                System.Diagnostics.Process.Start("readme.txt");
+            }
+            catch (Win32Exception) //Monoは関連付けで開けないので xdg-open に渡す
+            {
+                System.Diagnostics.Process.Start("xdg-open", "readme.txt");
+            }
         }
 
         private void RefreshCategory()
@@ -395,7 +402,7 @@ namespace ForgettingCurve
 
                 if (q.Length != 0)
                 {
-                    if (BackExist)
+                    if (BackItem.Count > 0)
                     {
                         QDAO.Open();
                         //UPDATEする前に本当に存在するかチェック(回答途中に問題編集等で問題が削除などされる)
@@ -411,7 +418,7 @@ namespace ForgettingCurve
                         }
                         QDAO.Close();
                     }
-                    else
+                    if (!BackExist) //UNDOした後は前回の答えを残さない
                     {
                         BackItem.Clear();
                     }
@@ -559,19 +566,19 @@ namespace ForgettingCurve
             }
             else if (Cfg.OrderBySelectedIndex == 3) //追加日 (新しい順)
             {
-                q = q + " ORDER BY `adddate`";
+                q = q + " ORDER BY `adddate` DESC";
             }
             else if (Cfg.OrderBySelectedIndex == 4) //追加日 (古い順)
             {
-                q = q + " ORDER BY `adddate` DESC";
+                q = q + " ORDER BY `adddate`";
             }
             else if (Cfg.OrderBySelectedIndex == 5) //最後の回答 (新しい順)
             {
-                q = q + " ORDER BY `lastdate`";
+                q = q + " ORDER BY `lastdate` DESC";
             }
             else if (Cfg.OrderBySelectedIndex == 6) //最後の回答 (古い順)
             {
-                q = q + " ORDER BY `lastdate` DESC";
+                q = q + " ORDER BY `lastdate`";
             }
             else if (Cfg.OrderBySelectedIndex == 7) //回答回数 (多い順)
             {
