@@ -160,6 +160,9 @@ namespace ForgettingCurve.Tests
       Assert.Equal("c", this.H.Question());
       Assert.Equal(new object[] { "c", "b", "問題セットの終端です" }, Harness.Get<ComboBox>(this.H.MF, "comboBoxSelectList").Items.Cast<object>());
       Assert.Equal("英単語 カテゴリを 苦手度が50より大きい の条件で読み込みました", this.H.Status());
+      this.H.Exec("UPDATE `question` SET `adddate` = '2026-01-0' || (4 - `id`) || ' 00:00:00'");
+      this.H.Read(0, 3);
+      Assert.Equal("a", this.H.Question());
     }
 
     [Fact]
@@ -207,7 +210,8 @@ namespace ForgettingCurve.Tests
     {
       this.H.AddCategory("英単語");
       this.H.AddQuestions("英単語", "q1", "a1", "q2", "a2");
-      this.H.Read(0, 3);
+      this.H.Exec("UPDATE `question` SET `weakpoint` = 100 - `id`");
+      this.H.Read(0, 1);
       string before = string.Join(",", this.H.Rows("SELECT * FROM `question` WHERE `id` = 1")[0]);
       this.H.Click("menuCorrect_Click");
       this.H.Click("menuBack_Click");

@@ -83,7 +83,8 @@ namespace ForgettingCurve.Tests
     {
       this.H.AddCategory("英単語");
       this.H.AddQuestions("英単語", "q1", "a1", "q2", "a2");
-      this.H.Read(0, 3);
+      this.H.Exec("UPDATE `question` SET `weakpoint` = 100 - `id`");
+      this.H.Read(0, 1);
       this.H.Exec("DELETE FROM `question` WHERE `id` = 1");
       this.H.Click("menuCorrect_Click");
       Assert.Equal("問題が見つかりません", this.H.Status());
