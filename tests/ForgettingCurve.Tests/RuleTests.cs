@@ -105,6 +105,18 @@ namespace ForgettingCurve.Tests
     }
 
     [Fact]
+    public void EditQuestionOpensAfterAReadThatExtractedNothing()
+    {
+      this.H.AddCategory("英単語");
+      this.H.AddQuestions("英単語", "q1", "a1", "q2", "a2");
+      this.H.Read(5, 0);
+      this.H.Next(f => Assert.Equal(2, Harness.Control<DataGridView>(f, "dataGridViewQuestionList").Rows.Count));
+      this.H.Opened.Clear();
+      this.H.Click("menuEditQuestion_Click");
+      Assert.Equal(new[] { "EditQuestionForm" }, this.H.Opened);
+    }
+
+    [Fact]
     public void EditingNeedsASelectedCategory()
     {
       foreach (string handler in new[] { "menuAddQuestion_Click", "menuEditQuestion_Click", "menuEditCategory_Click" })

@@ -79,7 +79,7 @@ namespace ForgettingCurve
           rt.Item["weakpoint"]
         };
         this.dataGridViewQuestionList.Rows.Add(col);
-        if (this.MF.RT != null && this.MF.RT.Item["id"] == rt.Item["id"])
+        if (this.MF.RT != null && this.MF.RT.Item.Count > 0 && this.MF.RT.Item["id"] == rt.Item["id"])
         {
           this.dataGridViewQuestionList.ClearSelection();
           this.dataGridViewQuestionList.Rows[this.dataGridViewQuestionList.Rows.Count - 1].Selected = true;
