@@ -418,7 +418,7 @@ namespace ForgettingCurve
                         }
                         QDAO.Close();
                     }
-                    if (!BackExist) //UNDOした後は前回の答えを残さない
+                    if (!BackExist) //UNDOした後は取り消した回答を残さない(二度は戻さない)
                     {
                         BackItem.Clear();
                     }
