@@ -121,7 +121,7 @@ namespace ForgettingCurve.Tests
     {
       foreach (string handler in new[] { "menuAddQuestion_Click", "menuEditQuestion_Click", "menuEditCategory_Click" })
       {
-          this.H.Click(handler);
+        this.H.Click(handler);
       }
       Assert.Equal(new[] { "MessageBoxForm", "MessageBoxForm", "MessageBoxForm" }, this.H.Opened);
     }
