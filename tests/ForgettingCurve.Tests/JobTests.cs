@@ -67,6 +67,8 @@ namespace ForgettingCurve.Tests
       Assert.Equal(path, this.H.MF.QDAO.DBPath);
       Assert.Equal("英単語", this.H.Rows("SELECT `name` FROM `category`")[0][0]);
       Assert.True(File.Exists(old));
+      this.H.FileOk("saveFileDialogSaveAdd", path);
+      Assert.Equal("英単語", this.H.Rows("SELECT `name` FROM `category`")[0][0]);
     }
 
     [Fact]

@@ -301,6 +301,11 @@ namespace ForgettingCurve
 
         private void saveFileDialogSaveAdd_FileOk(object sender, CancelEventArgs e)
         {
+            //今開いているファイル自身を選んだときは、消してからコピーするとデータが失われるので何もしない
+            if (Path.GetFullPath(saveFileDialogSaveAdd.FileName) == Path.GetFullPath(QDAO.DBPath))
+            {
+                return;
+            }
             if (File.Exists(saveFileDialogSaveAdd.FileName))
             {
                 File.Delete(saveFileDialogSaveAdd.FileName);
