@@ -363,8 +363,7 @@ namespace ForgettingCurve
                     DateTime LastDate = new DateTime(0);
                     if (BackItem["lastdate"] != "")
                     {
-                        System.Globalization.DateTimeFormatInfo partH = System.Globalization.DateTimeFormatInfo.InvariantInfo;
-                        LastDate = DateTime.ParseExact(BackItem["lastdate"], "yyyy/M/d H:m:s", partH, System.Globalization.DateTimeStyles.None);
+                        LastDate = DateTime.ParseExact(BackItem["lastdate"], "yyyy/M/d H:m:s", System.Globalization.DateTimeFormatInfo.InvariantInfo, System.Globalization.DateTimeStyles.None);
                     }
 
                     if (LastDate.Ticks != 0)
@@ -447,13 +446,11 @@ namespace ForgettingCurve
 
                 if (RT.Item["adddate"] != "")
                 {
-                    System.Globalization.DateTimeFormatInfo partH = System.Globalization.DateTimeFormatInfo.InvariantInfo;
-                    AddDate = DateTime.ParseExact(RT.Item["adddate"], "yyyy/M/d H:m:s", partH, System.Globalization.DateTimeStyles.None);
+                    AddDate = DateTime.ParseExact(RT.Item["adddate"], "yyyy/M/d H:m:s", System.Globalization.DateTimeFormatInfo.InvariantInfo, System.Globalization.DateTimeStyles.None);
                 }
                 if (RT.Item["lastdate"] != "")
                 {
-                    System.Globalization.DateTimeFormatInfo partH = System.Globalization.DateTimeFormatInfo.InvariantInfo;
-                    LastDate = DateTime.ParseExact(RT.Item["lastdate"], "yyyy/M/d H:m:s", partH, System.Globalization.DateTimeStyles.None);
+                    LastDate = DateTime.ParseExact(RT.Item["lastdate"], "yyyy/M/d H:m:s", System.Globalization.DateTimeFormatInfo.InvariantInfo, System.Globalization.DateTimeStyles.None);
                 }
 
                 labelAddDate.Text = "-";
