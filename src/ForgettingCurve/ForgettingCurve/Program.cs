@@ -69,7 +69,7 @@ namespace ForgettingCurve
     {
       this.Command.CommandText = comm;
       List<string> names = new List<string>();
-      List<string[]> vs = new List<string[]>();
+      List<string[]> values = new List<string[]>();
 
       using (System.Data.SQLite.SQLiteDataReader reader = this.Command.ExecuteReader())
       {
@@ -84,10 +84,10 @@ namespace ForgettingCurve
           {
             value[j] = reader[j].ToString();
           }
-          vs.Add(value);
+          values.Add(value);
         }
       }
-      return new ResultTable(vs.ToArray(), names.ToArray());
+      return new ResultTable(values.ToArray(), names.ToArray());
     }
 
     public System.Data.SQLite.SQLiteDataReader QueryReturnOrig( string comm )
@@ -180,19 +180,19 @@ namespace ForgettingCurve
         this.Command.CommandText = comm;
         using (System.Data.SQLite.SQLiteDataReader sdr = this.Command.ExecuteReader())
         {
-          List<string[]> d1 = new List<string[]>();
+          List<string[]> rows = new List<string[]>();
           for (int i = 0; sdr.Read(); i++)
           {
             #region Convert string
-            string[] d2 = new string[sdr.FieldCount];
+            string[] row = new string[sdr.FieldCount];
             for (int j = 0; j < sdr.FieldCount; j++)
             {
-              d2[j] = sdr[j].ToString();
+              row[j] = sdr[j].ToString();
             }
             #endregion // Convert string
-            d1.Add(d2);
+            rows.Add(row);
           }
-          return d1.ToArray();
+          return rows.ToArray();
         }
       }
       catch (Exception e)
