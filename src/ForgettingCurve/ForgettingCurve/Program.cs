@@ -109,7 +109,7 @@ namespace ForgettingCurve
       }
       for (int i = 0; i < this.Result.FieldCount; i++)
       {
-        this.Item.Add(this.Result.GetName(i).ToString(), this.Result[i].ToString());
+        this.Item.Add(this.Result.GetName(i), this.Result[i].ToString());
       }
       return true;
     }
@@ -124,8 +124,8 @@ namespace ForgettingCurve
       }
       for (int i = 0; i < sdr.FieldCount; i++)
       {
-        d.Add(sdr.GetName(i).ToString(), sdr[i].ToString());
-        Console.WriteLine(sdr.GetName(i).ToString() + ":" + d[sdr.GetName(i).ToString()]);
+        d.Add(sdr.GetName(i), sdr[i].ToString());
+        Console.WriteLine(sdr.GetName(i) + ":" + d[sdr.GetName(i)]);
       }
       return d;
     }
