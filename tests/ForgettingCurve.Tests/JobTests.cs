@@ -7,7 +7,7 @@ namespace ForgettingCurve.Tests
   using System.Windows.Forms;
   using Xunit;
 
-  // JOBS.md の仕事ごとに一つずつ
+  // ユーザーが行う仕事ごとに一つずつ
   public class JobTests : IDisposable
   {
     private Harness H = new Harness();
