@@ -978,8 +978,8 @@ namespace ForgettingCurve
             this.問題QToolStripMenuItem = new ToolStripMenuItem();
             this.menuThrew = new ToolStripMenuItem();
             this.menuViewAnswer = new ToolStripMenuItem();
-            this.menuCollect = new ToolStripMenuItem();
-            this.menuUncollect = new ToolStripMenuItem();
+            this.menuCorrect = new ToolStripMenuItem();
+            this.menuUncorrect = new ToolStripMenuItem();
             this.menuBack = new ToolStripMenuItem();
             this.menuTool = new ToolStripMenuItem();
             this.menuOption = new ToolStripMenuItem();
@@ -1152,8 +1152,8 @@ namespace ForgettingCurve
             this.問題QToolStripMenuItem.DropDownItems.AddRange(new ToolStripItem[] {
                 this.menuThrew,
                 this.menuViewAnswer,
-                this.menuCollect,
-                this.menuUncollect,
+                this.menuCorrect,
+                this.menuUncorrect,
                 this.menuBack});
             this.問題QToolStripMenuItem.Name = "問題QToolStripMenuItem";
             this.問題QToolStripMenuItem.Size = new Size(62, 20);
@@ -1175,21 +1175,21 @@ namespace ForgettingCurve
             this.menuViewAnswer.Text = "答えを表示(&V)";
             this.menuViewAnswer.Click += new EventHandler(this.menuViewAnswer_Click);
             // 
-            // menuCollect
+            // menuCorrect
             // 
-            this.menuCollect.Name = "menuCollect";
-            this.menuCollect.ShortcutKeys = Keys.F3;
-            this.menuCollect.Size = new Size(240, 22);
-            this.menuCollect.Text = "答えが分かった(&C)";
-            this.menuCollect.Click += new EventHandler(this.menuCorrect_Click);
+            this.menuCorrect.Name = "menuCorrect";
+            this.menuCorrect.ShortcutKeys = Keys.F3;
+            this.menuCorrect.Size = new Size(240, 22);
+            this.menuCorrect.Text = "答えが分かった(&C)";
+            this.menuCorrect.Click += new EventHandler(this.menuCorrect_Click);
             // 
-            // menuUncollect
+            // menuUncorrect
             // 
-            this.menuUncollect.Name = "menuUncollect";
-            this.menuUncollect.ShortcutKeys = Keys.F4;
-            this.menuUncollect.Size = new Size(240, 22);
-            this.menuUncollect.Text = "答えが分からなかった(&U)";
-            this.menuUncollect.Click += new EventHandler(this.menuUncorrect_Click);
+            this.menuUncorrect.Name = "menuUncorrect";
+            this.menuUncorrect.ShortcutKeys = Keys.F4;
+            this.menuUncorrect.Size = new Size(240, 22);
+            this.menuUncorrect.Text = "答えが分からなかった(&U)";
+            this.menuUncorrect.Click += new EventHandler(this.menuUncorrect_Click);
             // 
             // menuBack
             // 
@@ -1893,8 +1893,8 @@ namespace ForgettingCurve
         private ToolStripMenuItem menuTool;
         private ToolStripMenuItem menuOption;
         private ToolStripMenuItem contextAddQuestion;
-        private ToolStripMenuItem menuCollect;
-        private ToolStripMenuItem menuUncollect;
+        private ToolStripMenuItem menuCorrect;
+        private ToolStripMenuItem menuUncorrect;
         private ToolStripMenuItem menuBack;
         private Label labelWeak;
         private Label labelCount;
