@@ -33,9 +33,9 @@ namespace ForgettingCurve.Tests
         new[] { 2, 4, 10, 30, 100, 1000, 2000, 5000, 20000, 30000 }.Select(m => this.Change("99", "0", "0", m, -1)));
       Assert.Equal(52, this.Change("99", "2", "0", 0, -1));
       Assert.Equal(0, this.Change("0", "0", "0", 0, -1));
-      // 分からなかった: +20、8分より後は -3、分かった回数を引き分からなかった回数の2倍を足す、必ず1は上がる、上限 100
+      // 分からなかった: +20、8分より後は -3、1日より後は -5、3日より後は -10、分かった回数を引き分からなかった回数の2倍を足す、必ず1は上がる、上限 100
       Assert.Equal(70, this.Change("50", "0", "0", 0, 1));
-      Assert.Equal(67, this.Change("50", "0", "0", 10, 1));
+      Assert.Equal(new[] { 67, 65, 60 }, new[] { 10, 2000, 5000 }.Select(m => this.Change("50", "0", "0", m, 1)));
       Assert.Equal(71, this.Change("50", "3", "2", 0, 1));
       Assert.Equal(51, this.Change("50", "30", "0", 0, 1));
       Assert.Equal(100, this.Change("95", "0", "0", 0, 1));

@@ -891,17 +891,17 @@ namespace ForgettingCurve
             else if (mode == 1) //NO (0ではない。悪化すること)
             {
                 SrcWeakPoint = SrcWeakPoint + 20;
-                if (MinuteSpan > 8)
+                if (MinuteSpan > 4320)
                 {
-                    SrcWeakPoint = SrcWeakPoint - 3;
+                    SrcWeakPoint = SrcWeakPoint - 10;
                 }
                 else if (MinuteSpan > 1440)
                 {
                     SrcWeakPoint = SrcWeakPoint - 5;
                 }
-                else if (MinuteSpan > 4320)
+                else if (MinuteSpan > 8)
                 {
-                    SrcWeakPoint = SrcWeakPoint - 10;
+                    SrcWeakPoint = SrcWeakPoint - 3;
                 }
                 SrcWeakPoint = SrcWeakPoint - int.Parse(RT.Item["correctcount"]);
                 SrcWeakPoint = SrcWeakPoint + (int.Parse(RT.Item["uncorrectcount"]) * 2);
