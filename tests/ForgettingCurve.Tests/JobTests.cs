@@ -144,6 +144,12 @@ namespace ForgettingCurve.Tests
         grid.Rows[1].Selected = true;
         Harness.Call(f, "dataGridViewQuestionList_KeyDown", grid, new KeyEventArgs(Keys.Delete));
         Assert.Equal(1, grid.Rows.Count);
+        // DBが削除を拒んだ行は一覧に残し、失敗を知らせる
+        this.H.Exec("CREATE TRIGGER `keep` BEFORE DELETE ON `question` BEGIN SELECT RAISE(ABORT, 'keep'); END");
+        grid.Rows[0].Selected = true;
+        Harness.Call(f, "dataGridViewQuestionList_KeyDown", grid, new KeyEventArgs(Keys.Delete));
+        Assert.Equal(1, grid.Rows.Count);
+        Assert.Equal("1番の削除に失敗しました", Harness.Get<StatusStrip>(f, "statusStrip1").Items[0].Text);
       });
       this.H.Opened.Clear();
       this.H.Click("menuEditQuestion_Click");

@@ -138,9 +138,15 @@ namespace ForgettingCurve
           foreach (DataGridViewRow row in this.dataGridViewQuestionList.SelectedRows)
           {
             string comm = "DELETE FROM `question` WHERE `id`=" + obj[0, row.Index].Value.ToString();
-            this.dataGridViewQuestionList.Rows.Remove(row);
             Console.WriteLine(comm);
-            this.MF.QDAO.ExecuteCommand(comm);
+            if (this.MF.QDAO.ExecuteCommand(comm))
+            {
+              this.dataGridViewQuestionList.Rows.Remove(row);
+            }
+            else
+            {
+              this.toolStripStatusResult.Text = obj[0, row.Index].Value.ToString() + "番の削除に失敗しました";
+            }
           }
           this.MF.QDAO.Close();
           break;
