@@ -155,6 +155,7 @@ namespace ForgettingCurve
     {
       try
       {
+        this.Commit();
         for (int i = 0; i < comms.Length; i++)
         {
           this.Command.CommandText = comms[i];
@@ -167,6 +168,8 @@ namespace ForgettingCurve
       catch (Exception e)
       {
         this.Error(e.ToString());
+        this.Transaction.Rollback();
+        this.Transaction = this.Connect.BeginTransaction();
       }
 
       return false;
